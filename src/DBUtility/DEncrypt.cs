@@ -21,7 +21,7 @@ namespace DBUtility
             var result = string.Empty;
             try
             {
-                byte[] key = HMACMD5.Create("d41d8cd98f00b204e9800998ecf8427e").ComputeHash(input.ToByte());
+                byte[] key = new HMACMD5("d41d8cd98f00b204e9800998ecf8427e".ToByte()).ComputeHash(input.ToByte());
                 key = MD5.Create().ComputeHash(key);
                 for (int i = 0; i < key.Length; i++)
                 {

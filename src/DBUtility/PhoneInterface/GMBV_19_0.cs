@@ -15,9 +15,7 @@ namespace DBUtility.PhoneInterface
              // The helper is prepared with the merchandise-type table before the base insert runs,
              // so the base logic uses this prepared helper rather than building its own.
              insertBtype.RealThenAdd(DBManager.SelectTableName("MERCHANDISE_TYPE", 9673), "");//在新增的时候直接存主意部门
-             // Only the model is passed on. Reason, distance and data type are replaced with empty
-             // strings.
-             return base.AddBtype(model, "", "", "");
+             return base.AddBtype(model, UpdateReason, Distance, DataType);
          }
 
          #region 19.0--新增配件大类

@@ -26,7 +26,7 @@ namespace DBUtility.PhoneInterface
             // readers below have somewhere to write.
             Help.SqliteHelper.SqliteCreatePeopleDatabase(EditionName, DbName, Help.CYSqlite.Createtable_PEOPLEDatabase);
 
-            dt = Help.GetDbData.GetDataTable(DbName, EditionName);
+            dt = Help.GetDbData.GetDataTable(DbName, Help.Tables.TABLE_PERSON_CY);
 
             // The first reader's result sets the state for the whole people chain; reaching the
             // next table requires false here.
@@ -123,9 +123,7 @@ namespace DBUtility.PhoneInterface
             {
                 dt = Help.GetDbData.GetDataTable(DbName, Tables.TABLE_COMPARISONRESVOL);
 
-                // The rows come from the VOL source, but the table name passed is
-                // TABLE_COMPARISONRES, the same one used on the first read.
-                result = Read_COMPARISONRESVOL_zp_Table(dt, Tables.TABLE_COMPARISONRES, connectstr);
+                result = Read_COMPARISONRESVOL_zp_Table(dt, Tables.TABLE_COMPARISONRESVOL, connectstr);
             }
 
             if (result == false)
@@ -181,9 +179,7 @@ namespace DBUtility.PhoneInterface
 #endregion
 
 
-            // The method returns true whatever the readers reported, so a caller cannot tell from
-            // this value which tables were copied.
-            return true;
+            return result == false;
         }
     }
 }

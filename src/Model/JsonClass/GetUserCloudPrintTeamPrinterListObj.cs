@@ -1,0 +1,7 @@
+namespace Model.JsonClass
+{
+    public class GetUserCloudPrintTeamPrinterListObj
+    {
+        public string UserMobile { get; set; }
+    }
+}
