@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using DBUtility.PhoneInterface;
 using Model.JsonClass;
 using Xunit;
@@ -16,7 +15,7 @@ namespace BackEnd.Tests
                 (3, x'03', null, null, '', '2023-12-31')");
             Belrator_PtypeImage images = new Belrator_PtypeImage();
             Assert.Equal(new[] { "1\tSystem.Byte[]\t\t" }, Db.Lines(images.CYGetList("acct", "2024-01-01")));
-            Assert.Equal(new object[] { 1, 3 }, images.CYGetList("acct", " ").Rows.Cast<System.Data.DataRow>().Select(row => row["_XH"]));
+            Assert.Equal(new[] { "1\tSystem.Byte[]\t\t", "3\tSystem.Byte[]\t\t" }, Db.Lines(images.CYGetList("acct", " ")));
             Assert.Empty(images.CYGetList("acct", "9' or ''='").Rows);
         }
 
