@@ -17,7 +17,7 @@ namespace DBUtility
             }
             foreach (DataRow row in dt.Rows)
             {
-                result.Rows.Add(row.ItemArray.Select(value => (object)Convert.ToString(value, CultureInfo.InvariantCulture)).ToArray());
+                result.Rows.Add(row.ItemArray.Select(value => Convert.ToString(value, CultureInfo.InvariantCulture)).ToArray());
             }
             return result;
         }

@@ -13,9 +13,8 @@ namespace DBUtility.PhoneInterface
 
 		public DataTable CYGetList(string DbName, string xiwamaxtime)
         {
-			DataTable dt = new DataTable();
 			string timelog = "";
-			if (xiwamaxtime.ToString().Trim() != "")
+			if (xiwamaxtime.Trim() != "")
 			{
 				timelog = " And " + Belrator_WorkLog.字段_CheckTime +" >= '" + xiwamaxtime.Replace("'", "''") + "' ";
 			}

@@ -14,8 +14,6 @@ namespace DBUtility.PhoneInterface
 
         public static bool SQLServerReadToSQLite_Public(string EditionName, string DbName, string Type, string connectstr, string virualName)
         {
-            var cfgpath = string.Empty;
-
             bool result = true;
             
 #region  people数据库录入
@@ -97,8 +95,6 @@ namespace DBUtility.PhoneInterface
 #endregion
 #region   SELF数据库录入
 
-            cfgpath = Help.SqliteHelper.GetFilePathByDate(DbName);
-
             // The capture database is created before the self-photo statement on the next line
             // runs against the same virualName.
             Help.SqliteHelper.SqliteCreateCaptureDatabase(Help.CYSqlite.Createtable_SefinDatabase, virualName);
@@ -107,8 +103,6 @@ namespace DBUtility.PhoneInterface
 
             //hwdc 融合表
             Hwdc_Sqlite.CreateHwdcInfo(virualName);
-
-            dt = new DataTable();
 
             // The result from the people region is replaced here, so a true there does not block
             // this region.

@@ -1,4 +1,3 @@
-using System;
 using System.Data.SQLite;
 using System.IO;
 
@@ -13,12 +12,6 @@ namespace DBUtility.PhoneInterface.Help
         public static void SqliteCreatePeopleDatabase(string EditionName, string DbName, string sql)
         {
             ExecuteNonQuery(sql, Path.Combine(Folder, EditionName + "_" + DbName + ".db"));
-        }
-
-        // 当天的库文件路径
-        public static string GetFilePathByDate(string DbName)
-        {
-            return Path.Combine(Folder, DbName + "_" + DateTime.Today.ToString("yyyyMMdd") + ".db");
         }
 
         public static void SqliteCreateCaptureDatabase(string sql, string virualName)
