@@ -1,4 +1,4 @@
--- Tables the jobs read and write, in the plainest form that SQL Server and SQLite both take.
+-- Tables the data layer reads and writes, in the plainest form that SQL Server and SQLite both take.
 -- bravetia
 create table Belrator_PtypeImage (_XH int, _IMAGE image, _IMAGE3 image, _IMAGE4 image, UserName nvarchar(50), CheckTime datetime);
 -- station (DbSettings.PlatformDbName)
